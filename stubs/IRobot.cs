@@ -1,0 +1,6 @@
+/*
+ * Stand-in for the controller model library's IRobot.
+ */
+namespace BelneVel.KRCModel.Robot {
+	public interface IRobot { }
+}
